@@ -71,15 +71,17 @@ public static class Program
         return (Collider)bot.GetComponent(typeof(Collider));
     }
 
-    public static GameObject Bot(PointController zone, int n) => (GameObject)typeof(PointController).GetField("Bot" + n).GetValue(zone);
+    public static GameObject Bot(PointController zone, int n) => (GameObject)Get(zone, "Bot" + n);
 
     public static WheelCollider[] Wheels(PointController zone, int n) => new[]
     {
-        (WheelCollider)typeof(PointController).GetField("B" + n + "FrontLeftWheel").GetValue(zone),
-        (WheelCollider)typeof(PointController).GetField("B" + n + "FrontRightWheel").GetValue(zone),
+        (WheelCollider)Get(zone, "B" + n + "FrontLeftWheel"),
+        (WheelCollider)Get(zone, "B" + n + "FrontRightWheel"),
     };
 
     static Type Engine(int n) => typeof(PointController).Assembly.GetType("CarEngineBOT" + n);
+
+    static object Get(PointController zone, string field) => typeof(PointController).GetField(field).GetValue(zone);
 
     static void Set(PointController zone, string field, object value) => typeof(PointController).GetField(field).SetValue(zone, value);
 
