@@ -9,7 +9,6 @@ public class PointField : MonoBehaviour
 	public Transform[] AItargets;
     public void OnDrawGizmos()
     {
-		Component[] BorderGroup = gameObject.GetComponentsInChildren(typeof(Transform));
         Gizmos.color = Color.cyan;
 		for (int BG=0; BG < AItargets.Length-1;BG++)
 		{

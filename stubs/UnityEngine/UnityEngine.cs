@@ -56,9 +56,6 @@ namespace UnityEngine
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
         public Component GetComponent(Type type) => components.Find(type.IsInstanceOfType);
-
-        // With no hierarchy here, an object's children are none: its own components are all there are.
-        public Component[] GetComponentsInChildren(Type type) => components.FindAll(type.IsInstanceOfType).ToArray();
     }
 
     public class Component
