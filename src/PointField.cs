@@ -10,11 +10,11 @@ public class PointField : MonoBehaviour
     public void OnDrawGizmos()
     {
         Gizmos.color = Color.cyan;
-		for (int BG=0; BG < AItargets.Length-1;BG++)
+		for (int i=0; i < AItargets.Length-1;i++)
 		{
-			Gizmos.DrawLine(AItargets[BG].position, AItargets[BG + 1].position);
+			Gizmos.DrawLine(AItargets[i].position, AItargets[i + 1].position);
 			// The first waypoint gets no cube.
-			Gizmos.DrawWireCube(AItargets[(BG)+1].position, new Vector3(1,1,1));
+			Gizmos.DrawWireCube(AItargets[i + 1].position, new Vector3(1,1,1));
 		}
     }
 }
